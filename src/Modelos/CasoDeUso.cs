@@ -23,6 +23,6 @@ namespace Dalrazo.CasosDeUso.Modelos
         /// </summary>
         protected CasoDeUso() { }
 
-        public CasoDeUso(IUnidadDeTrabajo p_unidadDeTrabajo) => unidadDeTrabajo = p_unidadDeTrabajo;
+        public CasoDeUso(Bd.Servicios.IUnidadDeTrabajo p_unidadDeTrabajo) => unidadDeTrabajo = p_unidadDeTrabajo;
     }
 }
