@@ -34,7 +34,7 @@ namespace Dalrazo.CasosDeUso.Tests
             new SqliteCommand("CREATE TABLE t (n INTEGER)", conexion).ExecuteNonQuery();
         }
 
-        public static void Inserta(IDbTransaction? p_transaccion) => new SqliteCommand("INSERT INTO t VALUES (1)", (SqliteConnection)p_transaccion!.Connection!, (SqliteTransaction)p_transaccion).ExecuteNonQuery();
+        internal static void Inserta(IDbTransaction? p_transaccion) => new SqliteCommand("INSERT INTO t VALUES (1)", (SqliteConnection)p_transaccion!.Connection!, (SqliteTransaction)p_transaccion).ExecuteNonQuery();
 
         private Int64 Filas() => (Int64)new SqliteCommand("SELECT count(*) FROM t", conexion).ExecuteScalar()!;
 
